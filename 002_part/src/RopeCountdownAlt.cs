@@ -1,0 +1,55 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Same as RopeCountdown: four 0.8 s steps, then the rope is spawned and the RopeFake object is
+/// destroyed.
+/// </summary>
+public class RopeCountdownAlt : MonoBehaviour
+{
+   public GameObject number3;
+   public GameObject number2;
+   public GameObject number1;
+   public GameObject numberS;
+   
+   public void Awake()
+   {
+      StartCoroutine(Count3());
+   }
+
+   public IEnumerator Count3()
+   {
+      yield return new WaitForSeconds(.8f);
+      number3.active = false;
+      number2.active = true;
+      StartCoroutine(Count2());
+   }
+
+   public IEnumerator Count2()
+   {
+      yield return new WaitForSeconds(.8f);
+      number2.active = false;
+      number1.active = true;
+      StartCoroutine(Count1());
+   }
+
+   public IEnumerator Count1()
+   {
+      yield return new WaitForSeconds(.8f);
+      number1.active = false;
+      numberS.active = true;
+      StartCoroutine(Ender());
+   }
+
+   public IEnumerator Ender()
+   {
+      yield return new WaitForSeconds(.8f);
+	  // The rope reference is not used further; the prefab is expected to run on its own.
+	  var Rope = Instantiate(Resources.Load("Sprites/Rope", typeof (GameObject))) as GameObject;
+      Destroy(GameObject.Find("RopeFake"));
+	  Destroy(number3);
+      Destroy(number2);
+      Destroy(number1);
+      Destroy(numberS);
+   }
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Shadows : MonoBehaviour
+{
+	public Shadows()
+	{
+	}
+
+	/// <summary>
+	/// Puts this object at z = 1 on Awake so it sorts against the rope pieces, which sit at z = 2
+	/// and z = -1.
+	/// </summary>
+	public virtual void Awake()
+	{
+		int num = 1;
+		Vector3 position = transform.position;
+		float z;
+		position.z = z = (float) num;
+		Vector3 vector;
+		transform.position = vector = position;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
