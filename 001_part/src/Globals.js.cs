@@ -2,6 +2,10 @@ using UnityEngine;
 
 [System.Serializable()]
 public partial class Globals : MonoBehaviour {
+    public static int canjump, jumplost, gameover, pounds, poundsrun, poundshurdles, poundcounter, skips, hurdles,
+        bestskips, bestpounds, bestpoundsrun, bestpoundshurdles, besthurdles, adcounter, connectionhold, level,
+        careerpounds, careerskips, careerhurdles, careerhurdlestotal, poundsweight, bestpoundsweight, lifts,
+        bestlifts, careerlifts, lifting, powerup, upanddown, careermode;
     public Globals() {
     }
     /// <summary>
