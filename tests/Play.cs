@@ -16,6 +16,10 @@ static class Play
 {
     public static readonly List<string> Lines = new();
 
+    /// <summary>Globals as the game launches.</summary>
+    static readonly Dictionary<FieldInfo, object> launch =
+        typeof(Globals).GetFields(BindingFlags.Public | BindingFlags.Static).ToDictionary(f => f, f => f.GetValue(null));
+
     /// <summary>The folder the ad server serves: a copy of stubs/adserver's, so that a test may change a file.</summary>
     public static readonly string Served = Directory.CreateTempSubdirectory().FullName;
 
@@ -34,8 +38,7 @@ static class Play
     /// <summary>A new run in MenuScene, with Globals as at launch and nothing saved.</summary>
     public static void Start()
     {
-        foreach (var field in typeof(Globals).GetFields(BindingFlags.Public | BindingFlags.Static)) field.SetValue(null, 0);
-        typeof(Globals).TypeInitializer.Invoke(null, null);
+        foreach (var (field, value) in launch) field.SetValue(null, value);
         PlayerPrefs.DeleteAll();
         LinkGlobal.AdClosed = false;
         Lines.Clear();
