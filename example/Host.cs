@@ -14,7 +14,7 @@ public static partial class Host
     {
         Start();
         string line;
-        while (!Engine.quit && (line = Console.ReadLine()) != null) Run(line);
+        while (!Engine.HasQuit && (line = Console.ReadLine()) != null) Run(line);
     }
 
     /// <summary>A new run, in MenuScene.</summary>
@@ -28,24 +28,28 @@ public static partial class Host
     public static void Run(string line)
     {
         var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        var named = words.Length > 1 ? GameObject.Find(words[1]) : null;
+        if (named == null && words.FirstOrDefault() is "tap" or "inspect")
+        {
+            Engine.Print("nothing active named " + words.ElementAtOrDefault(1));
+            return;
+        }
         switch (words.FirstOrDefault())
         {
             case "tap":
-                var tapped = GameObject.Find(words[1]);
-                if (tapped == null) Engine.Print("nothing active named " + words[1]);
-                else Engine.Frame(tapped, words.Length > 2 ? int.Parse(words[2]) : 1);
+                Engine.Frame(named, words.Length > 2 ? int.Parse(words[2]) : 1);
                 break;
             case "key":
                 Engine.Frame(down: Enum.Parse<KeyCode>(words[1], true));
                 break;
             case "wait":
-                for (var i = (int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) / Engine.FrameTime); i > 0 && !Engine.quit; i--) Engine.Frame();
+                for (var i = (int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) / Engine.FrameTime); i > 0 && !Engine.HasQuit; i--) Engine.Frame();
                 break;
             case "show":
                 Show();
                 break;
             case "inspect":
-                foreach (var script in GameObject.Find(words[1])?.GetComponents<MonoBehaviour>() ?? [])
+                foreach (var script in named.GetComponents<MonoBehaviour>())
                     foreach (var field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
                         Engine.Print($"{script.GetType().Name}.{field.Name} = {field.GetValue(script)}");
                 break;

@@ -65,7 +65,7 @@ public static partial class Host
 
     static void Rope(bool career)
     {
-        var end = Game(career ? [typeof(Careermenu)] : [typeof(Menu), typeof(Select)]);
+        var end = Game(career ? typeof(CheckJumperCareer) : typeof(CheckJumper), "RopeEnd", Back(career));
         Digits(Script(career ? typeof(RopeCountdownAlt) : typeof(RopeCountdown)));
         Sprite("RopeFake");
         var girl = Girl(career ? typeof(GirlTestJumpCareer) : typeof(GirlTest), -1.658289f);
@@ -73,15 +73,12 @@ public static partial class Host
         Sound(girl, null);
         Sprite("ShadowBig", 0, -2.6f).With<Shadows>();
         Script(career ? typeof(JumpCareer) : typeof(Jump)).Girl = girl.transform;
-        var check = Script(career ? typeof(CheckJumperCareer) : typeof(CheckJumper));
-        check.gameend = end;
-        Sound(check, "RopeEnd");
         Texts(Script(career ? typeof(TextManagersCareer) : typeof(TextManagers)), end);
     }
 
     static void Hurdles(bool career)
     {
-        var end = Game(career ? [typeof(Careermenu)] : [typeof(Menu), typeof(Select)]);
+        var end = Game(career ? typeof(CheckHurdlesCareer) : typeof(CheckHurdles), "Trip", Back(career));
         Digits(Script(typeof(CountDown)));
         Script(typeof(HurdleSpawns));
         var girl = Go("Girl", -5, -3.949017f).With<Collider>();
@@ -91,15 +88,12 @@ public static partial class Host
         jump.HurdleGirl = Anim(girl, null);
         jump.Cliper = Clips("FatJump", "SlimJump", "FitJump");
         Sound(jump, null);
-        var check = Script(career ? typeof(CheckHurdlesCareer) : typeof(CheckHurdles));
-        check.gameend = end;
-        Sound(check, "Trip");
         Texts(Script(career ? typeof(TextManagersHurdlesCareer) : typeof(TextManagersHurdles)), end);
     }
 
     static void Treadmill(bool career)
     {
-        var end = Game(career ? [typeof(Careermenu)] : [typeof(Menu), typeof(Select)]);
+        var end = Game(career ? typeof(CheckTreadsCareer) : typeof(CheckTreads), "Fall", Back(career));
         Script(career ? typeof(StartUpTreadCareer) : typeof(StartUpTread));
         var run = Script(career ? typeof(CareerRunCountdown) : typeof(RunCountdown));
         Digits(run);
@@ -110,9 +104,6 @@ public static partial class Host
         tread.timeText = Text("JumpsText");
         if (career) tread.timeTextNew = Text("FinishFocus", end);
         Sound(tread, "Treadmill");
-        var check = Script(career ? typeof(CheckTreadsCareer) : typeof(CheckTreads));
-        check.gameend = end;
-        Sound(check, "Fall");
         Sprite("MoveFatty").With<MoveFatty>();
         var texts = Script(career ? typeof(TextManTreadsCareer) : typeof(TextManTreads));
         texts.LBS = Text("LbsText");
@@ -122,7 +113,7 @@ public static partial class Host
 
     static void Weights()
     {
-        var end = Game(typeof(MenuWeightds));
+        var end = Game(typeof(CheckWeights), "Drop", typeof(MenuWeightds));
         Digits(Script(typeof(LiftCountdown)));
         var bar = Sprite("powerbar", -3.467664f, -4.482429f).With<Collider>().With<PowerUP>();
         Go("powertop", -3.467664f, 0).With<Collider>().tag = "powertop";
@@ -138,9 +129,6 @@ public static partial class Host
         lifter.Clock = clock;
         lifter.Cliper = Clips("FatLift", "SlimLift", "FitLift");
         Sound(lifter, null);
-        var check = Script(typeof(CheckWeights));
-        check.gameend = end;
-        Sound(check, "Drop");
         var texts = Script(typeof(TextManWeight));
         texts.LBS = Text("LbsText");
         texts.lifts = Text("JumpsText");
@@ -150,15 +138,21 @@ public static partial class Host
         texts.FinishLifts = Text("FinishLifts", end);
     }
 
-    /// <summary>What every game scene holds: Globals, KillMusic and the inactive end panel with its buttons.</summary>
-    static GameObject Game(params Type[] buttons)
+    /// <summary>What every game scene holds: Globals, KillMusic, and the round's end: its script with its
+    /// sound, and the inactive end panel with the buttons that leave the game.</summary>
+    static GameObject Game(Type check, string sound, params Type[] buttons)
     {
         Go("Globals").With<Globals>().With<ShowAllGlobals>();
         Script(typeof(KillMusic));
         var end = Go("gameend", active: false);
         foreach (var button in buttons) Button(button, end);
+        var ender = Script(check);
+        ender.gameend = end;
+        Sound(ender, sound);
         return end;
     }
+
+    static Type[] Back(bool career) => career ? [typeof(Careermenu)] : [typeof(Menu), typeof(Select)];
 
     /// <summary>The house ad: both panels with their close buttons, the downloads and the link.</summary>
     static void Ads(bool portrait)

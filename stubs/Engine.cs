@@ -18,7 +18,7 @@ namespace UnityEngine
         public static Action<string> Print = Console.WriteLine;
         public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
         public static readonly Dictionary<string, GameObject> Prefabs = new Dictionary<string, GameObject>();
-        public static bool quit;
+        public static bool HasQuit;
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Routine> routines = new List<Routine>();
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
@@ -45,7 +45,7 @@ namespace UnityEngine
             touching.Clear();
             Prefabs.Clear();
             frame = 0;
-            quit = false;
+            HasQuit = false;
             next = null;
         }
 

@@ -262,7 +262,7 @@ namespace UnityEngine
 
         public static void Quit()
         {
-            Engine.quit = true;
+            Engine.HasQuit = true;
             Engine.Print("quit");
         }
 
