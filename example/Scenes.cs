@@ -41,9 +41,8 @@ public static partial class Host
         Script(typeof(ExitApplication));
         Go("Music").With<MusicLooper>().tag = "Music";
         Ads(false);
-        Sprite("FatBoyAd");
+        Button(typeof(OpenGooglePlay), Sprite("FatBoyAd"));
         Button(typeof(KillAdButton));
-        Button(typeof(OpenGooglePlay));
     }
 
     static void SelectScene()

@@ -67,22 +67,22 @@ namespace UnityEngine
             foreach (var g in objects.Where(g => g.transform.parent == null).ToList()) g.Wake();
         }
 
-        /// <summary>One frame: taps and key, FixedUpdate, triggers, Start and Main, Update, coroutines and
+        /// <summary>One frame: Start and Main, FixedUpdate, triggers, taps and key, Update, coroutines and
         /// invokes that are due; then the destroyed objects go and a requested scene loads.</summary>
         public static void Frame(GameObject tapped = null, int taps = 0, KeyCode down = KeyCode.None)
         {
             frame++;
             key = down;
-            for (var i = 0; i < taps; i++)
-                foreach (var script in tapped.GetComponents<MonoBehaviour>()) Send(script, "OnMouseDown");
-            foreach (var script in Scripts().Where(s => s.started)) Send(script, "FixedUpdate");
-            Triggers();
             foreach (var script in Scripts().Where(s => !s.started))
             {
                 script.started = true;
                 Send(script, "Start");
                 Send(script, "Main");
             }
+            foreach (var script in Scripts().Where(s => s.started)) Send(script, "FixedUpdate");
+            Triggers();
+            for (var i = 0; i < taps; i++)
+                foreach (var script in tapped.GetComponents<MonoBehaviour>()) Send(script, "OnMouseDown");
             foreach (var script in Scripts().Where(s => s.started)) Send(script, "Update");
             foreach (var routine in routines.ToList().Where(r => !r.done && r.at <= frame)) Step(routine);
             key = KeyCode.None;

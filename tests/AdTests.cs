@@ -61,6 +61,6 @@ public class AdTests
         Play.Start();
         Play.Do("tap OpenGooglePlay", "tap KillAdButton", "wait 0.02");
         Assert.Contains(Play.Lines, l => l.StartsWith("open market://details?id="));
-        Assert.DoesNotContain(Play.Screen(), l => l.StartsWith("FatBoyAd") || l.StartsWith("KillAdButton"));
+        Assert.DoesNotContain(Play.Screen(), l => l.StartsWith("FatBoyAd") || l.StartsWith("KillAdButton") || l.StartsWith("OpenGooglePlay"));
     }
 }

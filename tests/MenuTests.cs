@@ -8,12 +8,12 @@ public class MenuTests
     public void MenuButtonsAndTheBackKeyLeadThroughTheMenus()
     {
         Play.Start();
-        Play.Do("tap Select", "key escape", "wait 0.1", "tap Careermode");
+        Play.Do("tap Careermode", "wait 0.02");
         Assert.Equal(1, Globals.careermode);
         Play.Do("key escape", "wait 0.1");
         Assert.Equal(0, Globals.careermode);
-        Play.Do("key escape");
-        Assert.Equal(new[] { "scene MenuScene", "scene Select", "scene MenuScene", "scene CareerSelect", "scene MenuScene", "quit" },
+        Play.Do("tap Select", "key escape", "key escape");
+        Assert.Equal(new[] { "scene MenuScene", "scene CareerSelect", "scene MenuScene", "scene Select", "scene MenuScene", "quit" },
             Play.Lines.Where(l => l.StartsWith("scene") || l == "quit"));
     }
 
