@@ -35,7 +35,7 @@ public class WeightTests
     {
         Play.Start();
         PlayerPrefs.SetInt("BestLifts", 9);
-        Play.Do("tap Careermode", "wait 0.1", "tap PlayGameWeightCareer");
+        Play.Do("tap Careermode", "tap PlayGameWeightCareer");
         Round();
         Assert.Equal((397, 3), (Globals.careerpounds, Globals.careerlifts));
         Assert.Equal((397, 9, 0), (PlayerPrefs.GetInt("CareerPounds"), PlayerPrefs.GetInt("BestLifts"), PlayerPrefs.GetInt("BestPoundsWeight")));
