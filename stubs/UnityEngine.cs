@@ -290,11 +290,12 @@ namespace UnityEngine
         public static void Log(object message) => Console.Error.WriteLine(message);
     }
 
-    /// <summary>A real HTTP GET; a failed request leaves the text empty.</summary>
+    /// <summary>A real HTTP GET; a failed request leaves the text empty and says why in error.</summary>
     public class WWW
     {
         static readonly HttpClient client = new HttpClient();
         readonly byte[] bytes = Array.Empty<byte>();
+        public readonly string error;
 
         public WWW(string url)
         {
@@ -302,8 +303,9 @@ namespace UnityEngine
             {
                 bytes = client.GetByteArrayAsync(url).Result;
             }
-            catch (AggregateException)
+            catch (AggregateException e)
             {
+                error = e.InnerException.Message;
             }
         }
 

@@ -55,6 +55,25 @@ public class AdTests
         }
     }
 
+    [Theory]
+    [InlineData("LandscapeAd.png")]
+    [InlineData("URL.txt")]
+    public void AnAdWhoseDownloadFailsStaysHidden(string missing)
+    {
+        var file = Path.Combine(Adverts, missing);
+        File.Move(file, file + ".gone");
+        try
+        {
+            Play.Start();
+            Play.Do("wait 0.4");
+            Assert.DoesNotContain(Play.Screen(), l => l.StartsWith("LandscapeAd") || l.StartsWith("CloseAdLandscape"));
+        }
+        finally
+        {
+            File.Move(file + ".gone", file);
+        }
+    }
+
     [Fact]
     public void TheOtherGamesAdOpensItsStorePageAndCloses()
     {

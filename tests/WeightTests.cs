@@ -47,6 +47,15 @@ public class WeightTests
     }
 
     [Fact]
+    public void EveryLiftPausesForItsWholeSecondAndAHalf()
+    {
+        Play.Start();
+        Play.Do("tap Select", "tap PlayGameWeights", "wait 3.8", "tap Lifting 5", "wait 2.1", "tap Lifting 5", "wait 1.4");
+        Assert.DoesNotContain(Play.Screen(), l => l.StartsWith("TapToFill"));
+        Assert.Equal((1, 2), (Globals.upanddown, Globals.lifts));
+    }
+
+    [Fact]
     public void TapsBeforeLiftingStartsDoNothing()
     {
         Play.Start();

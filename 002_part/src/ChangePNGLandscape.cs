@@ -38,10 +38,13 @@ public class ChangePNGLandscape : MonoBehaviour
             WWW www = new WWW(url);
             yield return www;
             link = www;
-            // Writes into the assigned Downloaded texture, so it must be set in the inspector.
-            www.LoadImageIntoTexture(Downloaded);
-            // GotLandScape also gates the store link and the ad panel in LoadAdverts.
-            LinkGlobal.GotLandScape = true;
+            if (www.error == null)
+            {
+                // Writes into the assigned Downloaded texture, so it must be set in the inspector.
+                www.LoadImageIntoTexture(Downloaded);
+                // GotLandScape also gates the store link and the ad panel in LoadAdverts.
+                LinkGlobal.GotLandScape = true;
+            }
         }
 
         yield break;

@@ -37,10 +37,13 @@ public class ChangePNGPortrait : MonoBehaviour
             WWW www = new WWW(url);
             yield return www;
             link = www;
-            www.LoadImageIntoTexture(DownloadedP);
-            // Sets GotLandScape, not GotPortrait, and LoadAdverts checks only GotLandScape for
-            // both layouts.
-            LinkGlobal.GotLandScape = true;
+            if (www.error == null)
+            {
+                www.LoadImageIntoTexture(DownloadedP);
+                // Sets GotLandScape, not GotPortrait, and LoadAdverts checks only GotLandScape for
+                // both layouts.
+                LinkGlobal.GotLandScape = true;
+            }
 
 
         }

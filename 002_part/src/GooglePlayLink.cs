@@ -20,14 +20,14 @@ public class GooglePlayLink : MonoBehaviour
     }
 
     /// <summary>
-    /// GotURL is set whenever the request finishes, even if the text is empty.
+    /// GotURL is set only when the request succeeds.
     /// </summary>
     public virtual IEnumerator GetReady()
     {
         yield return new WaitForSeconds(0.3f);
         WWW linker = new WWW(url);
         yield return linker;
-        LinkGlobal.GotURL = true;
+        LinkGlobal.GotURL = linker.error == null;
         link = linker;
         Debug.Log(linker.text);
 

@@ -55,14 +55,13 @@ public class Lifting : MonoBehaviour
 		}
 
 		// powerup is set elsewhere; this resets the timeout and starts a 1.5 s pause.
-		if (Globals.powerup == 1)
+		if (Globals.powerup == 1 && Globals.upanddown == 0)
 		{
 			Globals.upanddown = 1;
 			TimerAnim.Stop();
 			counter = 0;
 			taptofill.gameObject.SetActive(false);
-			// Starts a new coroutine every frame while powerup stays 1, until TapFillagain clears
-			// it.
+			// upanddown stays 1 until TapFillagain clears it, so the pause starts once a lift.
 			StartCoroutine(TapFillagain());
 
 		}
