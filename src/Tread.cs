@@ -62,7 +62,7 @@ public class Tread : MonoBehaviour
 
 	public virtual void Update()
 	{
-		timeText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Focus: ", timeleft.ToString());
+		timeText.text = "Focus: " + timeleft;
 		timeText.Commit();
 
 		// Focus at zero or below ends the run.

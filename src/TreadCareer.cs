@@ -66,10 +66,10 @@ public class TreadCareer : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		timeText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Focus: ", timeleft.ToString());
+		timeText.text = "Focus: " + timeleft;
 		timeText.Commit();
 
-        timeTextNew.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Focus: ", timeleft.ToString());
+        timeTextNew.text = "Focus: " + timeleft;
         timeTextNew.Commit();
 
         if (timeleft <= 0)

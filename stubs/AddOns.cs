@@ -1,5 +1,5 @@
 // Stand-ins for the engine's add-ons, not the real ones: 2D Toolkit's text mesh and sprite animator,
-// Boo's string concatenation and the AdMob plug-in, whose interstitial is only shown as asked for.
+// and the AdMob plug-in, whose interstitial is only shown as asked for.
 using UnityEngine;
 
 public class tk2dTextMesh : MonoBehaviour
@@ -33,12 +33,4 @@ public class AdmobAd
     public static AdmobAd Instance() => instance;
 
     public void LoadInterstitialAd() => Engine.Print("interstitial");
-}
-
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        public static string op_Addition(string left, string right) => left + right;
-    }
 }
