@@ -21,11 +21,9 @@ public class Jump : MonoBehaviour
 		// canjump is 1 while airborne, so taps in the air are ignored.
 		if (Globals.canjump == 0 && Globals.gameover == 0)
 		{
-			Vector3 temp1 = Girl.position;
-			float x;
-			temp1.y = x = 1;
-			Vector3 y;
-			Girl.position = y = temp1;
+			Vector3 position = Girl.position;
+			position.y = 1;
+			Girl.position = position;
 			// Both names are tried so the scene's shadow and a spawned clone are removed.
 			UnityEngine.Object.Destroy(GameObject.Find("ShadowBig"));
 			UnityEngine.Object.Destroy(GameObject.Find("ShadowBig(Clone)"));
@@ -43,11 +41,9 @@ public class Jump : MonoBehaviour
 	public virtual IEnumerator comedown()
 	{
 		yield return new WaitForSeconds(0.2f);
-		Vector3 temp1 = Girl.position;
-		float y;
-		temp1.y = y = (-1.658289f);
-		Vector3 x;
-		Girl.position = x = temp1;
+		Vector3 position = Girl.position;
+		position.y = -1.658289f;
+		Girl.position = position;
 		UnityEngine.Object.Destroy(GameObject.Find("ShadowSmall"));
 		UnityEngine.Object.Destroy(GameObject.Find("ShadowSmall(Clone)"));
 		GameObject ShadowBig = ( GameObject ) GameObject.Instantiate( Resources.Load(  "Sprites/Shadows/ShadowBig", typeof( GameObject ) ) );

@@ -22,12 +22,9 @@ public class JumpHurdlesCareer : MonoBehaviour
 	{
 		if (Globals.canjump == 0 && Globals.gameover == 0)
 		{
-			var temp1 = -1.9f;
-			Vector3 temp2 = Girl.position;
-			float x;
-			temp2.y = x = temp1;
-			Vector3 y;
-			Girl.position = y = temp2;
+			Vector3 position = Girl.position;
+			position.y = -1.9f;
+			Girl.position = position;
 			Globals.canjump = 1;
 
 			// Weight bands are 301 and above, 161 to 300, and 160 and below; Cliper needs at least
@@ -61,11 +58,9 @@ public class JumpHurdlesCareer : MonoBehaviour
 	public virtual IEnumerator comedown()
 	{
 		yield return new WaitForSeconds(0.4f);
-		Vector3 temp1 = Girl.position;
-		float y;
-		temp1.y = y = (-3.949017f);
-		Vector3 x;
-		Girl.position = x = temp1;
+		Vector3 position = Girl.position;
+		position.y = -3.949017f;
+		Girl.position = position;
 		Globals.canjump = 0;
 	}
 

@@ -20,12 +20,9 @@ public class RopeBack : MonoBehaviour
 			// coroutine below still starts.
 			Destroy(gameObject);
 		}
-		int num = 2;
 		Vector3 position = transform.position;
-		float z;
-		position.z = z = (float) num;
-		Vector3 vector;
-		transform.position = vector = position;
+		position.z = 2;
+		transform.position = position;
 		StartCoroutine(SpawnRope());
 	}
 

@@ -18,12 +18,9 @@ public class RopeFront : MonoBehaviour
 		{
 			Destroy(gameObject);
 		}
-		int num = -1;
 		Vector3 position = transform.position;
-		float z;
-		position.z = z = (float) num;
-		Vector3 vector;
-		transform.position = vector = position;
+		position.z = -1;
+		transform.position = position;
 		StartCoroutine(SpawnRope());
 	}
 

@@ -14,12 +14,9 @@ public class Shadows : MonoBehaviour
 	/// </summary>
 	public virtual void Awake()
 	{
-		int num = 1;
 		Vector3 position = transform.position;
-		float z;
-		position.z = z = (float) num;
-		Vector3 vector;
-		transform.position = vector = position;
+		position.z = 1;
+		transform.position = position;
 	}
 
 	public virtual void Main()

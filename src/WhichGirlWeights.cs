@@ -75,18 +75,10 @@ public class WhichGirlWeights : MonoBehaviour
 						// Resets the clock and moves the power bar back to its start position
 						// after every completed lift.
 						Clock.Play("Reset");
-						float x = -3.467664f;
 						Vector3 position = powerbar.position;
-						float y;
-						position.x = y = x;
-						Vector3 vector;
-						powerbar.position = vector = position;
-						float y2 = -4.482429f;
-						Vector3 position2 = powerbar.position;
-						float y3;
-						position2.y = y3 = y2;
-						Vector3 vector2;
-						powerbar.position = vector2 = position2;
+						position.x = -3.467664f;
+						position.y = -4.482429f;
+						powerbar.position = position;
 						if (Globals.poundsweight >= 300)
 						{
 							Self.Play("FatLiftDown");
@@ -182,18 +174,10 @@ public class WhichGirlWeights : MonoBehaviour
 						Globals.careerlifts++;
 						Globals.lifts++;
 						Clock.Play("Reset");
-						float x = -3.467664f;
 						Vector3 position = powerbar.position;
-						float y;
-						position.x = y = x;
-						Vector3 vector;
-						powerbar.position = vector = position;
-						float y2 = -4.482429f;
-						Vector3 position2 = powerbar.position;
-						float y3;
-						position2.y = y3 = y2;
-						Vector3 vector2;
-						powerbar.position = vector2 = position2;
+						position.x = -3.467664f;
+						position.y = -4.482429f;
+						powerbar.position = position;
 						if (Globals.careerpounds >= 300)
 						{
 							Self.Play("FatLiftDown");
