@@ -64,7 +64,7 @@ public class CheckHurdles : MonoBehaviour {
 		else
 		{
 			 Globals.adcounter++;
-			GameObject Rate = (GameObject)Instantiate(Resources.Load("Sprites/RatePop", typeof(GameObject)));	
+			Instantiate(Resources.Load("Sprites/RatePop", typeof(GameObject)));	
 		}
 		
 

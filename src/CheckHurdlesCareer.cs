@@ -60,7 +60,7 @@ public class CheckHurdlesCareer : MonoBehaviour {
 		else
 		{
 			 Globals.adcounter++;
-			GameObject Rate = (GameObject)Instantiate(Resources.Load("Sprites/RatePop", typeof(GameObject)));	
+			Instantiate(Resources.Load("Sprites/RatePop", typeof(GameObject)));	
 		}
 		
 

@@ -14,7 +14,7 @@ public class CheckJumper : MonoBehaviour {
 		if (Globals.jumplost == 1 && once == 0)
 		{
 			once = 1;
-			GameObject newrope = (GameObject)Instantiate(Resources.Load("Sprites/RopeFakeEnd", typeof(GameObject)));
+			Instantiate(Resources.Load("Sprites/RopeFakeEnd", typeof(GameObject)));
 			GetComponent<AudioSource>().Play();
 			Globals.canjump = 1;
 			Globals.gameover = 1;
@@ -63,7 +63,7 @@ public class CheckJumper : MonoBehaviour {
 		else
 		{
 			 Globals.adcounter++;
-			GameObject Rate = (GameObject)Instantiate(Resources.Load("Sprites/RatePop", typeof(GameObject)));	
+			Instantiate(Resources.Load("Sprites/RatePop", typeof(GameObject)));	
 		}
 		
 

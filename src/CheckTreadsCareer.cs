@@ -57,7 +57,7 @@ public class CheckTreadsCareer : MonoBehaviour {
 		else
 		{
 			 Globals.adcounter++;
-			GameObject Rate = (GameObject)Instantiate(Resources.Load("Sprites/RatePop", typeof(GameObject)));	
+			Instantiate(Resources.Load("Sprites/RatePop", typeof(GameObject)));	
 		}
 		
 

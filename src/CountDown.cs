@@ -26,7 +26,7 @@ public class CountDown : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator Count3()
 	{
-		yield return new WaitForSeconds((float) 0.8f);
+		yield return new WaitForSeconds(0.8f);
 		number3.active = false;
 		number2.active = true;
 		StartCoroutine(Count2());
@@ -34,7 +34,7 @@ public class CountDown : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator Count2()
 	{
-		yield return new WaitForSeconds((float) 0.8f);
+		yield return new WaitForSeconds(0.8f);
 		number2.active = false;
 		number1.active = true;
 		StartCoroutine(Count1());
@@ -42,7 +42,7 @@ public class CountDown : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator Count1()
 	{
-		yield return new WaitForSeconds((float) 0.8f);
+		yield return new WaitForSeconds(0.8f);
 		number1.active = false;
 		numberS.active = true;
 		StartCoroutine(Ender());
@@ -52,7 +52,7 @@ public class CountDown : MonoBehaviour
 	{
 		// The start marker stays up 0.8 seconds, about 3.2 seconds after Awake, before every
 		// number object is removed.
-		yield return new WaitForSeconds((float) 0.8f);
+		yield return new WaitForSeconds(0.8f);
 		Destroy(number3);
 		Destroy(number2);
 		Destroy(number1);

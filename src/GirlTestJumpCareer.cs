@@ -85,7 +85,7 @@ public class GirlTestJumpCareer : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator GetOut()
 	{
-		yield return new WaitForSeconds((float) 0.2f);
+		yield return new WaitForSeconds(0.2f);
 		once = 0;
 	}
 

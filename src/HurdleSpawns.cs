@@ -14,7 +14,7 @@ public class HurdleSpawns : MonoBehaviour
 	/// </summary>
 	public virtual void Hurdles()
 	{
-		GameObject Hurdle = ( GameObject ) GameObject.Instantiate( Resources.Load(  "Sprites/Hurdle", typeof( GameObject ) ) );
+		GameObject.Instantiate( Resources.Load(  "Sprites/Hurdle", typeof( GameObject ) ) );
 	}
 
 	public virtual void Update()

@@ -28,7 +28,7 @@ public class Jump : MonoBehaviour
 			UnityEngine.Object.Destroy(GameObject.Find("ShadowBig"));
 			UnityEngine.Object.Destroy(GameObject.Find("ShadowBig(Clone)"));
 
-			GameObject ShadowSmall = ( GameObject ) GameObject.Instantiate( Resources.Load(  "Sprites/Shadows/ShadowSmall", typeof( GameObject ) ) );
+			GameObject.Instantiate( Resources.Load(  "Sprites/Shadows/ShadowSmall", typeof( GameObject ) ) );
 			Globals.canjump = 1;
 			StartCoroutine(comedown());
 		}
@@ -46,7 +46,7 @@ public class Jump : MonoBehaviour
 		Girl.position = position;
 		UnityEngine.Object.Destroy(GameObject.Find("ShadowSmall"));
 		UnityEngine.Object.Destroy(GameObject.Find("ShadowSmall(Clone)"));
-		GameObject ShadowBig = ( GameObject ) GameObject.Instantiate( Resources.Load(  "Sprites/Shadows/ShadowBig", typeof( GameObject ) ) );
+		GameObject.Instantiate( Resources.Load(  "Sprites/Shadows/ShadowBig", typeof( GameObject ) ) );
 		Globals.canjump = 0;
 	}
 }

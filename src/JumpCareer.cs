@@ -25,7 +25,7 @@ public class JumpCareer : MonoBehaviour
 			UnityEngine.Object.Destroy(GameObject.Find("ShadowBig"));
 			UnityEngine.Object.Destroy(GameObject.Find("ShadowBig(Clone)"));
 
-			GameObject ShadowSmall = ( GameObject ) GameObject.Instantiate( Resources.Load(  "Sprites/Shadows/ShadowSmall", typeof( GameObject ) ) );
+			GameObject.Instantiate( Resources.Load(  "Sprites/Shadows/ShadowSmall", typeof( GameObject ) ) );
 			Globals.canjump = 1;
 			StartCoroutine(comedown());
 		}
@@ -42,7 +42,7 @@ public class JumpCareer : MonoBehaviour
 		Girl.position = position;
 		UnityEngine.Object.Destroy(GameObject.Find("ShadowSmall"));
 		UnityEngine.Object.Destroy(GameObject.Find("ShadowSmall(Clone)"));
-		GameObject ShadowBig = ( GameObject ) GameObject.Instantiate( Resources.Load(  "Sprites/Shadows/ShadowBig", typeof( GameObject ) ) );
+		GameObject.Instantiate( Resources.Load(  "Sprites/Shadows/ShadowBig", typeof( GameObject ) ) );
 		Globals.canjump = 0;
 	}
 }

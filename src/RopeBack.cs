@@ -53,8 +53,8 @@ public class RopeBack : MonoBehaviour
 			Globals.poundcounter += 2;
 			// Counters are updated before this wait, so a skip counts even if the object is
 			// destroyed during the wait.
-			yield return new WaitForSeconds((float) 0.6f);
-			GameObject rope = (GameObject) Instantiate((GameObject) Resources.Load("Sprites/Rope", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
+			yield return new WaitForSeconds(0.6f);
+			Instantiate(Resources.Load("Sprites/Rope", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
 			Destroy(gameObject);
 		}
 		// Only the two named scenes spawn the next rope. In any other scene the cycle stops here
@@ -63,8 +63,8 @@ public class RopeBack : MonoBehaviour
 		{
 			Globals.careerskips++;
 			Globals.poundcounter++;
-			yield return new WaitForSeconds((float) 0.6f);
-			GameObject rope2 = (GameObject) Instantiate((GameObject) Resources.Load("Sprites/Rope", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
+			yield return new WaitForSeconds(0.6f);
+			Instantiate(Resources.Load("Sprites/Rope", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
 			Destroy(gameObject);
 		}
 	}

@@ -46,7 +46,7 @@ public class RopeCountdown : MonoBehaviour
       yield return new WaitForSeconds(.8f);
 	  // The rope prefab is loaded from Resources each time; a scene object named RopeFake is then
 	  // removed.
-	  var Rope = Instantiate(Resources.Load("Sprites/Rope", typeof (GameObject))) as GameObject;
+	  Instantiate(Resources.Load("Sprites/Rope", typeof (GameObject)));
       Destroy(GameObject.Find("RopeFake"));
 	  Destroy(number3);
       Destroy(number2);

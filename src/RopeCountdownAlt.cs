@@ -44,8 +44,8 @@ public class RopeCountdownAlt : MonoBehaviour
    public IEnumerator Ender()
    {
       yield return new WaitForSeconds(.8f);
-	  // The rope reference is not used further; the prefab is expected to run on its own.
-	  var Rope = Instantiate(Resources.Load("Sprites/Rope", typeof (GameObject))) as GameObject;
+	  // The spawned rope is not used further; the prefab is expected to run on its own.
+	  Instantiate(Resources.Load("Sprites/Rope", typeof (GameObject)));
       Destroy(GameObject.Find("RopeFake"));
 	  Destroy(number3);
       Destroy(number2);

@@ -28,15 +28,15 @@ public class RopeFront : MonoBehaviour
 	{
 		// The jump is checked 0.5 seconds in. If canjump is 0 at that moment, jumplost is set, and
 		// nothing here clears it again.
-		yield return new WaitForSeconds((float) 0.5f);
+		yield return new WaitForSeconds(0.5f);
 		if (Globals.canjump == 0)
 		{
 			Globals.jumplost = 1;
 		}
 		// Together with the 0.5-second wait, one full rope cycle lasts about 0.6 + 0.6 = 1.2
 		// seconds.
-		yield return new WaitForSeconds((float) 0.1f);
-		GameObject rope = (GameObject) Instantiate((GameObject) Resources.Load("Sprites/RopeBack", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
+		yield return new WaitForSeconds(0.1f);
+		Instantiate(Resources.Load("Sprites/RopeBack", typeof(GameObject)), gameObject.transform.position, Quaternion.identity);
 		Destroy(gameObject);
 	}
 
