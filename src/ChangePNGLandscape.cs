@@ -30,10 +30,9 @@ public class ChangePNGLandscape : MonoBehaviour
     /// </summary>
     public virtual IEnumerator GetReady()
     {
-        var x = true;
         yield return new WaitForSeconds(0.3f);
 
-        if (LoadAdverts.Landscape == x)
+        if (LoadAdverts.Landscape)
         {
             WWW www = new WWW(url);
             yield return www;
@@ -52,7 +51,6 @@ public class ChangePNGLandscape : MonoBehaviour
 
     public virtual void Update()
     {
-        var x = true;
-        if ((LinkGlobal.GotLandScape == x) && (LoadAdverts.Landscape == x)) LandScapeButton.texture = Downloaded;
+        if (LinkGlobal.GotLandScape && LoadAdverts.Landscape) LandScapeButton.texture = Downloaded;
     }
 }

@@ -29,10 +29,9 @@ public class ChangePNGPortrait : MonoBehaviour
     /// </summary>
     public virtual IEnumerator GetReady()
     {
-        var x = true;
         yield return new WaitForSeconds(0.3f);
 
-        if (LoadAdverts.Portrait == x)
+        if (LoadAdverts.Portrait)
         {
             WWW www = new WWW(url);
             yield return www;
@@ -53,7 +52,6 @@ public class ChangePNGPortrait : MonoBehaviour
     }
     public virtual void Update()
     {
-        var x = true;
-        if ((LinkGlobal.GotLandScape == x) && (LoadAdverts.Portrait == x)) LandScapeButton.texture = DownloadedP;
+        if (LinkGlobal.GotLandScape && LoadAdverts.Portrait) LandScapeButton.texture = DownloadedP;
     }
 }

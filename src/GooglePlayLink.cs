@@ -34,9 +34,8 @@ public class GooglePlayLink : MonoBehaviour
     }
     public virtual void OnMouseDown()
     {
-        var x = true;
         // Opens only once both downloads are flagged and the text parses as a store or web link.
-        if ((LinkGlobal.GotURL == x) && (LinkGlobal.GotLandScape == x) && IsStoreLink(link.text)) Application.OpenURL(link.text);
+        if (LinkGlobal.GotURL && LinkGlobal.GotLandScape && IsStoreLink(link.text)) Application.OpenURL(link.text);
 
     }
 

@@ -30,12 +30,8 @@ public class LoadAdverts : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        var x = true;
-        if (IsLandscape == x) Landscape = true;
-        if (IsLandscape == false) Landscape = false;
-
-        if (IsPortrait == x) Portrait = true;
-        if (IsPortrait == false) Portrait = false;
+        Landscape = IsLandscape;
+        Portrait = IsPortrait;
 
         // Find returns null for inactive objects, so these lookups must come before the panels are
         // deactivated below.
@@ -69,10 +65,9 @@ public class LoadAdverts : MonoBehaviour
 
     public virtual void Update()
     {
-        var x = true;
         // Needs exactly one of IsLandscape and IsPortrait set; if both or neither are set, no ad
         // shows.
-        if ((open == 1) && (IsLandscape == x) && (IsPortrait == false) && (LinkGlobal.GotLandScape == x) && (LinkGlobal.GotURL == x) && (LinkGlobal.AdClosed == false))
+        if (open == 1 && IsLandscape && !IsPortrait && LinkGlobal.GotLandScape && LinkGlobal.GotURL && !LinkGlobal.AdClosed)
         {
             LandscapeAd.SetActive(true);
             LandscapeAd.GetComponent<RawImage>().enabled = true;
@@ -81,7 +76,7 @@ public class LoadAdverts : MonoBehaviour
         }
 
 
-        if ((open == 1) && (IsLandscape == false) && (IsPortrait == x) && (LinkGlobal.GotLandScape == x) && (LinkGlobal.GotURL == x) && (LinkGlobal.AdClosed == false))
+        if (open == 1 && !IsLandscape && IsPortrait && LinkGlobal.GotLandScape && LinkGlobal.GotURL && !LinkGlobal.AdClosed)
         {
             PortraitAd.SetActive(true);
             PortraitClose.GetComponent<Image>().enabled = true;
