@@ -13,10 +13,6 @@ public class CountDown : MonoBehaviour
 	public GameObject number1;
 	public GameObject numberS;
 
-	public CountDown()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		// Starts the chain from Awake, so the first number is shown for 0.8 seconds after the

@@ -7,10 +7,6 @@ using UnityEngine;
 [Serializable]
 public class GirlTestCareer : MonoBehaviour
 {
-	public GirlTestCareer()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Globals.careerpounds <= 300)

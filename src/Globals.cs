@@ -6,8 +6,6 @@ public partial class Globals : MonoBehaviour {
         bestskips, bestpounds, bestpoundsrun, bestpoundshurdles, besthurdles, adcounter, connectionhold, level,
         careerpounds, careerskips, careerhurdles, careerhurdlestotal, poundsweight, bestpoundsweight, lifts,
         bestlifts, careerlifts, lifting, powerup, upanddown, careermode;
-    public Globals() {
-    }
     /// <summary>
     /// Runs once before first Globals use; every mode starts at 400.
     /// </summary>

@@ -101,8 +101,4 @@ public class LoadAdverts : MonoBehaviour
         PortraitAd.SetActive(false);
 
     }
-
-    static LoadAdverts()
-    {
-    }
 }

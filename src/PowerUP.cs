@@ -1,10 +1,6 @@
 [System.Serializable]
 public class PowerUP : UnityEngine.MonoBehaviour
 {
-	public PowerUP()
-	{
-	}
-
 	/// <summary>
 	/// Fires only if one of the two colliders is a trigger.
 	/// </summary>

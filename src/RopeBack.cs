@@ -8,10 +8,6 @@ using UnityEngine;
 [Serializable]
 public class RopeBack : MonoBehaviour
 {
-	public RopeBack()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		if (Globals.gameover == 1)

@@ -8,10 +8,6 @@ using UnityEngine;
 [Serializable]
 public class RopeFront : MonoBehaviour
 {
-	public RopeFront()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		if (Globals.gameover == 1)

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Shadows : MonoBehaviour
 {
-	public Shadows()
-	{
-	}
-
 	/// <summary>
 	/// Puts this object at z = 1 on Awake so it sorts against the rope pieces, which sit at z = 2
 	/// and z = -1.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class StartUpTread : MonoBehaviour
 {
-	public StartUpTread()
-	{
-	}
-
 	/// <summary>
 	/// Resets round state at scene start. The 400 starting weights match the defaults in
 	/// ShowAllGlobals.

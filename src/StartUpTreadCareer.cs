@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class StartUpTreadCareer : MonoBehaviour
 {
-	public StartUpTreadCareer()
-	{
-	}
-
 	/// <summary>
 	/// Leaves careerpounds, careerskips and the weight-lifting values untouched, so career progress
 	/// carries over.

@@ -15,10 +15,6 @@ public class WhichGirlWeights : MonoBehaviour
 	public int once;
 	public int dieonce;
 
-	public WhichGirlWeights()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Globals.careermode == 0)
